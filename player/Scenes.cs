@@ -127,6 +127,7 @@ public static class Scenes
     static void LayTileBoard(Chapter5Puzzle puzzle)
     {
         Transform board = new GameObject("Board").transform;
+        board.localPosition = new Vector3(0, 300, 0);
         puzzle.slots = new RectTransform[8];
         puzzle.tiles = new Chapter5PuzzleTile[8];
         for (int i = 0; i < 8; i++)

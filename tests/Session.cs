@@ -45,6 +45,14 @@ class Session
         Assert.True(Active(name), name + " never shown");
     }
 
+    /// <summary>Runs frames of the same loop without waiting for idle, to see what happens meanwhile.</summary>
+    public static void Run(float seconds)
+    {
+        for (float t = 0; t < seconds; t += Engine.deltaTime) Engine.Frame();
+    }
+
+    public static T Get<T>(string name) => Player.Find(name).GetComponent<T>();
+
     public static bool Active(string name) => Player.Find(name).activeInHierarchy;
 
     /// <summary>The children of a board in order, as `look` prints them: name and sprite.</summary>
