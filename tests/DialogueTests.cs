@@ -78,4 +78,14 @@ public class DialogueTests
         string printed = game.Do(path) + game.NextUntil("scene " + next + "\n");
         Assert.Contains(line, printed.Substring(0, printed.IndexOf("scene " + next)));
     }
+
+    [Fact]
+    public void WrongCommandsAndAMissingSceneEachPrintOneLineAndChangeNothing()
+    {
+        Session game = new Session();
+        foreach (string command in new[] { "Fly", "NextButton two", "click Nowhere", "drag MainMenu LifeManager", "look Nowhere" })
+            Assert.Single(game.Do(command).Split('\n', System.StringSplitOptions.RemoveEmptyEntries));
+        Assert.StartsWith("Error: ", game.Do("LoadLevel 39"));
+        Assert.True(Session.Active("MainMenu"));
+    }
 }

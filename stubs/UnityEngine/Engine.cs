@@ -141,7 +141,7 @@ namespace UnityEngine
         }
 
         /// <summary>Lays out a scene, then wakes its behaviours once all their fields are set.</summary>
-        public static void BuildScene(Action layout)
+        static void BuildScene(Action layout)
         {
             unawake = new List<MonoBehaviour>();
             layout();

@@ -23,9 +23,8 @@ namespace UnityEngine
             if (IsNull(obj)) return;
             if (obj is GameObject go)
             {
-                go.transform.parent = null;
-                Engine.roots.Remove(go);
                 go.MarkDestroyed();
+                go.transform.parent = null;
             }
             else if (obj is Component c)
             {
