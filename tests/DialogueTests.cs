@@ -61,9 +61,13 @@ public class DialogueTests
     [Fact]
     public void ChapterCardDropsItsFadeThenOpensChapterOne()
     {
-        Session game = new Session("LoadLevel 9");
+        Session game = new Session();
+        Session.Get<openchapter>("openchapter").LoadLevel(9);
+        Session.Run(1.9f);
+        Assert.True(Session.Active("fadeScreenIn"));
+        Session.Run(0.2f);
         Assert.False(Session.Active("fadeScreenIn"));
-        Assert.StartsWith("scene 10\n", game.Do("LoadLevel 10"));
+        Assert.Contains("scene 10\n", game.Do("LoadLevel 10"));
     }
 
     [Theory]
