@@ -18,36 +18,22 @@ namespace UnityEngine
         public static bool operator ==(Object a, Object b) => IsNull(a) ? IsNull(b) : !IsNull(b) && ReferenceEquals(a, b);
         public static bool operator !=(Object a, Object b) => !(a == b);
 
+        // The scripts pass game objects only.
         public static void Destroy(Object obj)
         {
-            if (IsNull(obj)) return;
-            if (obj is GameObject go)
-            {
-                go.MarkDestroyed();
-                go.transform.parent = null;
-            }
-            else if (obj is Component c)
-            {
-                c.gameObject.components.Remove(c);
-                c.destroyed = true;
-            }
-            else obj.destroyed = true;
+            if (!(obj is GameObject go) || go.destroyed) return;
+            go.MarkDestroyed();
+            go.transform.parent = null;
         }
 
         public static void DontDestroyOnLoad(Object target)
         {
-            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            Transform root = go.transform;
+            Transform root = ((GameObject)target).transform;
             while (root.parent != null) root = root.parent;
             root.gameObject.kept = true;
         }
 
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            GameObject source = original as GameObject ?? (original as Component).gameObject;
-            GameObject copy = source.Copy(parent);
-            return original is GameObject ? copy as T : copy.GetComponent(original.GetType()) as T;
-        }
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (original as GameObject).Copy(parent) as T;
     }
 #pragma warning restore CS0660, CS0661
 
