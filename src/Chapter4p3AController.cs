@@ -209,6 +209,7 @@ public class Chapter4p3AController : MonoBehaviour
 
      IEnumerator Event7()
     {
+        nextbutton.SetActive(false);
         charMC1.SetActive(false);
         charMC2.SetActive(false);
 
@@ -231,6 +232,7 @@ public class Chapter4p3AController : MonoBehaviour
 
      IEnumerator EventEight()
     {
+        nextbutton.SetActive(false);
        
         Textbox.SetActive(true);
         Charname.GetComponent<TMP_Text>().text = "Instructions";
@@ -247,6 +249,7 @@ public class Chapter4p3AController : MonoBehaviour
     }
      IEnumerator EventNine()
     {
+        nextbutton.SetActive(false);
         
         Textbox.SetActive(true);
         Charname.GetComponent<TMP_Text>().text = "Instructions";
@@ -264,6 +267,7 @@ public class Chapter4p3AController : MonoBehaviour
 
     IEnumerator Event10()
     {
+        nextbutton.SetActive(false);
       
         Textbox.SetActive(true);
         Charname.GetComponent<TMP_Text>().text = "Instructions";
@@ -281,6 +285,7 @@ public class Chapter4p3AController : MonoBehaviour
 
      IEnumerator Event11()
     {
+        nextbutton.SetActive(false);
         
         Textbox.SetActive(true);
         Charname.GetComponent<TMP_Text>().text = "Instructions";
@@ -298,6 +303,7 @@ public class Chapter4p3AController : MonoBehaviour
 
      IEnumerator Event12()
     {
+        nextbutton.SetActive(false);
       
         Textbox.SetActive(true);
         Charname.GetComponent<TMP_Text>().text = "Instructions";

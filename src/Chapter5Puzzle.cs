@@ -41,9 +41,12 @@ public class Chapter5Puzzle : MonoBehaviour
     private int completedTiles;
     private bool puzzleFinished;
     private bool gameOver;
+    private Coroutine clueShown;
 
     private void Start()
     {
+        UpdateLifeDisplay();
+
         // Both arrays must hold exactly 8 entries, because the shuffle and the completion count
         // are fixed at 8.
         if (slots == null || tiles == null || slots.Length != 8 || tiles.Length != 8)
@@ -232,7 +235,8 @@ public class Chapter5Puzzle : MonoBehaviour
 
         if (!gameOver)
         {
-            StartCoroutine(EventA());
+            if (clueShown != null) StopCoroutine(clueShown);
+            clueShown = StartCoroutine(EventA());
         }
     }
 

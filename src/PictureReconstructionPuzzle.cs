@@ -210,11 +210,12 @@ public class PictureReconstructionPuzzle : MonoBehaviour
     }
 
     /// <summary>
-    /// Scene 7 loads two seconds after the fade screen is switched on.
+    /// Scene 7 loads two seconds after the fade screen, if one is assigned, is switched on.
     /// </summary>
     IEnumerator ccm()
     {
-        FadeOut.SetActive(true);
+        if (FadeOut != null)
+            FadeOut.SetActive(true);
         yield return new WaitForSeconds(2f);
         UnityEngine.SceneManagement.SceneManager.LoadScene(7);
 

@@ -48,6 +48,7 @@ public class PrologueCutscene : MonoBehaviour
         yield return new WaitForSeconds(0.5f);
 
         fadeScreenIn.SetActive(true);
+        yield return new WaitForSeconds(2);
         fadeScreenIn.SetActive(false);
         fadeScreenIn.SetActive(false);
 

@@ -12,6 +12,7 @@ public class ProloguePuzzle : MonoBehaviour
 
     private bool gameOver;
     private bool puzzleCompleted;
+    private Coroutine clueShown;
 
      [Header("Fade In")]
     [SerializeField] private GameObject Lifesystem;
@@ -49,14 +50,15 @@ public class ProloguePuzzle : MonoBehaviour
         // already started.
         if (!gameOver)
         {
-            StartCoroutine(EventA());
+            if (clueShown != null) StopCoroutine(clueShown);
+            clueShown = StartCoroutine(EventA());
         }
     }
 
     IEnumerator EventA()
     {
-        // A second press within three seconds starts another timer. The earlier timer then hides
-        // the clue before the new one ends.
+        // A second press within three seconds stops the earlier timer, so each paid hint shows
+        // for the full three seconds.
         Clue.SetActive(true);
         yield return new WaitForSeconds(3f);
         Clue.SetActive(false);

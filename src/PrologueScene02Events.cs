@@ -41,15 +41,16 @@ public class PrologueScene02Events : MonoBehaviour
     }
 
     /// <summary>
-    /// Opening step, started once from Start. It waits half a second, shows the character, waits
-    /// two more seconds and prints the first line. eventPos stays 0 until the end, and NextButton
-    /// ignores 0.
+    /// Opening step, started once from Start. It waits half a second, shows the fade-in for two
+    /// seconds, shows the character, waits two more seconds and prints the first line. eventPos
+    /// stays 0 until the end, and NextButton ignores 0.
     /// </summary>
     IEnumerator EventStarter()
     {
         yield return new WaitForSeconds(0.5f);
 
         fadeScreenIn.SetActive(true);
+        yield return new WaitForSeconds(2);
 
         fadeScreenIn.SetActive(false);
         fadeScreenIn.SetActive(false);

@@ -4,10 +4,13 @@ using Xunit;
 
 public class PuzzleTests
 {
-    [Fact]
-    public void PictureTilesStartShuffledSwapInPairsAndCompleteToSceneSeven()
+    [Theory]
+    [InlineData(true)]
+    [InlineData(false)]
+    public void PictureTilesStartShuffledSwapInPairsAndCompleteToSceneSeven(bool fadeAssigned)
     {
         Session game = new Session("LoadLevel 6");
+        if (!fadeAssigned) Session.Unset<PictureReconstructionPuzzle>("FadeOut");
         var board = game.Look("puzzleBoard");
         Assert.All(board, tile => Assert.Equal("tileBack", tile.sprite));
         Assert.NotEqual(Enumerable.Range(0, 16).Select(i => "Tile" + i), board.Select(tile => tile.name));
@@ -61,7 +64,14 @@ public class PuzzleTests
     public void ReportQuizSwitchesTabsCountsEachMatchOnceAndCompletesToSceneTwentySeven()
     {
         Session game = new Session("LoadLevel 26");
-        game.NextUntilShown("PathAnswerbutton");
+        Chapter4p3AController quiz = Session.Get<Chapter4p3AController>("Chapter4p3AController");
+        for (int i = 0; i < 20 && !Session.Active("Lifesystem"); i++)
+        {
+            quiz.NextButton();
+            Assert.False(Session.Active("nextbutton"));
+            Session.Run(5);
+        }
+        Assert.True(Session.Active("Lifesystem"));
         game.Do("answerbutton");
         Assert.Equal((true, false, false), (Session.Active("Chngbg3"), Session.Active("Chngbg"), Session.Active("Chngbg2")));
         game.Do("reportbutton");
@@ -73,7 +83,6 @@ public class PuzzleTests
         Assert.Contains("livesText: Lives: 2", game.Do("wronganswerwaste"));
         Assert.Equal((true, false), (Session.Active("Chngbg2"), Session.Active("Chngbg3")));
 
-        Chapter4p3AController quiz = Session.Get<Chapter4p3AController>("Chapter4p3AController");
         game.Do("correctenergy", "correctenergy");
         Assert.Equal(1, quiz.correctAnswers);
         Assert.DoesNotContain("Textbox", game.Do("correctwaste"));
@@ -85,7 +94,7 @@ public class PuzzleTests
     public void ReportQuizLastLifeLostLoadsTheBadEnding()
     {
         Session game = new Session("LoadLevel 26");
-        game.NextUntilShown("PathAnswerbutton");
+        game.NextUntilShown("Lifesystem");
         Assert.Contains("scene 38\n", game.Do("wronganswerenergy", "wronganswercooling", "wronganswerwaste"));
     }
 
@@ -119,14 +128,16 @@ public class PuzzleTests
     }
 
     [Fact]
-    public void ChapterFiveClueCostsALifeAndTheLastLifeEndsTheGame()
+    public void ChapterFiveHeartsShowTheLivesCarriedInAndTheLastLifeEndsTheGame()
     {
-        Session game = new Session("LoadLevel 33");
+        Session game = new Session("LoseLife", "LoadLevel 33");
+        Assert.Equal((true, false), (Session.Active("Heart2"), Session.Active("Heart3")));
         Player.Find("Clue").SetActive(false);
         Session.Get<Chapter5Puzzle>("Chapter5Puzzle").cluebuttonPressed();
         Assert.True(Session.Active("Clue"));
-        Assert.Equal(2, LifeManager.Instance.Lives);
-        Assert.Contains("scene 38\n", game.Do("cluebuttonPressed", "cluebuttonPressed"));
+        Assert.Equal(1, LifeManager.Instance.Lives);
+        Assert.False(Session.Active("Heart2"));
+        Assert.Contains("scene 38\n", game.Do("cluebuttonPressed"));
     }
 
     [Theory]

@@ -17,6 +17,8 @@ namespace UnityEngine
             return c;
         }
 
+        public void StopCoroutine(Coroutine routine) => Engine.routines.Remove(routine);
+
         public void StopAllCoroutines() => Engine.routines.RemoveAll(r => r.owner == this);
 
         static readonly Dictionary<(Type, string), MethodInfo> messages = new Dictionary<(Type, string), MethodInfo>();
