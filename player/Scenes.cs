@@ -143,5 +143,5 @@ public static class Scenes
 
     static object Get(object target, string field) => target.GetType().GetField(field, Fields)?.GetValue(target);
 
-    static void Set(object target, string field, object value) => target.GetType().GetField(field, Fields).SetValue(target, value);
+    public static void Set(object target, string field, object value) => target.GetType().GetField(field, Fields).SetValue(target, value);
 }

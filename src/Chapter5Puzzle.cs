@@ -46,7 +46,6 @@ public class Chapter5Puzzle : MonoBehaviour
     private void Start()
     {
         UpdateLifeDisplay();
-
         // Both arrays must hold exactly 8 entries, because the shuffle and the completion count
         // are fixed at 8.
         if (slots == null || tiles == null || slots.Length != 8 || tiles.Length != 8)

@@ -10,7 +10,7 @@ public class PuzzleTests
     public void PictureTilesStartShuffledSwapInPairsAndCompleteToSceneSeven(bool fadeAssigned)
     {
         Session game = new Session("LoadLevel 6");
-        if (!fadeAssigned) Session.Unset<PictureReconstructionPuzzle>("FadeOut");
+        if (!fadeAssigned) Scenes.Set(Session.Get<PictureReconstructionPuzzle>("PictureReconstructionPuzzle"), "FadeOut", null);
         var board = game.Look("puzzleBoard");
         Assert.All(board, tile => Assert.Equal("tileBack", tile.sprite));
         Assert.NotEqual(Enumerable.Range(0, 16).Select(i => "Tile" + i), board.Select(tile => tile.name));

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -53,10 +52,6 @@ class Session
     }
 
     public static T Get<T>(string name) => Player.Find(name).GetComponent<T>();
-
-    /// <summary>Leaves a behaviour's reference unassigned, as a scene may.</summary>
-    public static void Unset<T>(string field) =>
-        typeof(T).GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(Get<T>(typeof(T).Name), null);
 
     public static bool Active(string name) => Player.Find(name).activeInHierarchy;
 
