@@ -200,7 +200,7 @@ public class PictureReconstructionPuzzle : MonoBehaviour
             tile.SetInteractable(false);
         }
 
-        StartCoroutine(ccm());
+        StartCoroutine(EventPuzzleComplete());
 
         if (completedImage != null && fullPicture != null)
             completedImage.sprite = fullPicture;
@@ -212,7 +212,7 @@ public class PictureReconstructionPuzzle : MonoBehaviour
     /// <summary>
     /// Scene 7 loads two seconds after the fade screen, if one is assigned, is switched on.
     /// </summary>
-    IEnumerator ccm()
+    IEnumerator EventPuzzleComplete()
     {
         if (FadeOut != null)
             FadeOut.SetActive(true);

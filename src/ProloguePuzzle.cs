@@ -85,10 +85,10 @@ public class ProloguePuzzle : MonoBehaviour
         if (LifeManager.Instance.Lives <= 0)
         {
             gameOver = true;
-            StartCoroutine(ccn());
+            StartCoroutine(EventGameOver());
         }
     }
-    IEnumerator ccn()
+    IEnumerator EventGameOver()
     {
         FadeOut.SetActive(true);
         yield return new WaitForSeconds(2f);
