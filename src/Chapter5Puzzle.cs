@@ -131,7 +131,7 @@ public class Chapter5Puzzle : MonoBehaviour
             return;
         }
 
-        int closestSlotIndex = -1;
+        int targetSlotIndex = -1;
 
         // The first slot whose rect contains the drop point wins, so overlapping slots resolve to
         // the lower index.
@@ -139,12 +139,12 @@ public class Chapter5Puzzle : MonoBehaviour
         {
             if (RectTransformUtility.RectangleContainsScreenPoint(slots[i], screenPosition, eventCamera))
             {
-                closestSlotIndex = i;
+                targetSlotIndex = i;
                 break;
             }
         }
 
-        if (closestSlotIndex == -1)
+        if (targetSlotIndex == -1)
         {
             tile.ReturnToCurrentSlot();
             return;
@@ -153,7 +153,7 @@ public class Chapter5Puzzle : MonoBehaviour
         // Captured before any snap, because SnapToSlot overwrites currentSlotIndex.
         int oldSlotIndex = tile.currentSlotIndex;
 
-        if (closestSlotIndex == oldSlotIndex)
+        if (targetSlotIndex == oldSlotIndex)
         {
             tile.ReturnToCurrentSlot();
             return;
@@ -165,7 +165,7 @@ public class Chapter5Puzzle : MonoBehaviour
         // occupant.
         foreach (Chapter5PuzzleTile otherTile in tiles)
         {
-            if (otherTile != tile && otherTile.currentSlotIndex == closestSlotIndex)
+            if (otherTile != tile && otherTile.currentSlotIndex == targetSlotIndex)
             {
                 tileInTargetSlot = otherTile;
                 break;
@@ -187,7 +187,7 @@ public class Chapter5Puzzle : MonoBehaviour
             Debug.Log("Swapped " + tile.name + " with " + tileInTargetSlot.name);
         }
 
-        tile.SnapToSlot(slots[closestSlotIndex], closestSlotIndex);
+        tile.SnapToSlot(slots[targetSlotIndex], targetSlotIndex);
 
         // Both moved tiles are checked, since a swap can put either one in its correct place.
         CheckTilePosition(tile);
