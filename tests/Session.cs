@@ -55,7 +55,7 @@ class Session
 
     public static bool Active(string name) => Player.Find(name).activeInHierarchy;
 
-    /// <summary>The children of a board in order, as `look` prints them: name and sprite.</summary>
+    /// <summary>The children of a board in order, as `look` prints them: name, sprite and position.</summary>
     public (string name, string sprite, string position)[] Look(string board) =>
         Do("look " + board).Split('\n', StringSplitOptions.RemoveEmptyEntries)
             .Select(line => line.Split(' ', 3)).Select(w => (w[0], w[1], w[2])).ToArray();
